@@ -13,7 +13,7 @@ namespace PAssistant
 		{
 			Form form = new Form();
 			form.Text = "clock";
-			form.ClientSize = new Size(280, 340);
+			form.ClientSize = new Size(280, 360);
 
 			clock clk = new clock();
 			clk.Size = form.ClientSize;

@@ -47,6 +47,12 @@ namespace PAssistant
 
 		#endregion
 
+		/// Creates the clock and starts its timer.
+		public clock()
+		{
+			InitializeComponent();
+		}
+
 		/// Clean up any resources being used.
 		protected override void Dispose( bool disposing )
 		{
@@ -68,6 +74,8 @@ namespace PAssistant
 			
 			//set the timer interval.
 			this.timer.Interval = 1000;
+			this.timer.Tick += new System.EventHandler(this.Timer_Tick);
+			this.timer.Enabled = true;
 		}
 		#endregion
 
@@ -112,9 +120,7 @@ namespace PAssistant
 			m_nSecondPointerSize = (int)(6.0f * ratio);
 			//sets the center point based upon the size of the box
 			m_ptCenterPoint.X = sSize.Width / 2;
-			// Y is taken from the width, not the height, so the face is centered only when the
-			// area is square or at least as tall as it is wide.
-			m_ptCenterPoint.Y = sSize.Width / 2;
+			m_ptCenterPoint.Y = sSize.Height / 2;
 			m_sSize = sSize;	
 		}
 
@@ -267,12 +273,11 @@ namespace PAssistant
 			//default false.  Set to true for added flair
 			if(m_bNumberClock)
 			{
-				// Hour, minute and second are printed without zero padding, so 9:05:03 shows as
-				// 9:5:3. The text's left edge moves left as the font grows, 35 pixels at size 12,
-				// and its top sits below the number ring by the size of m_ftNumbers rather than
-				// this font.
+				// Minutes and seconds are printed with two digits (9:05:03). The text's left edge
+				// moves left as the font grows, 35 pixels at size 12, and its top sits below the
+				// number ring by the size of m_ftNumbers rather than this font.
 				pe.Graphics.DrawString(
-					string.Format("{0:}:{1:}:{2:}", dtime.Hour, dtime.Minute, dtime.Second),
+					string.Format("{0:}:{1:00}:{2:00}", dtime.Hour, dtime.Minute, dtime.Second),
 					m_ftNumberClock,
 					Brushes.Red,
 					pt.X - 35.0f * m_ftNumberClock.Size / 12.0f,

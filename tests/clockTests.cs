@@ -54,12 +54,55 @@ namespace PAssistant
 		}
 
 		[Fact]
+		public void J2_LiveClock()
+		{
+			clock clk = NewClock();
+			clk.TimerInterval = 100;
+			Assert.Equal(100, clk.timer.Interval);
+			int paints = 0;
+			clk.Paint += delegate { paints++; };
+			using (Form form = new Form())
+			{
+				form.Controls.Add(clk);
+				form.Show();
+				// the first paint comes from showing the Form, the next from the timer alone
+				DateTime end = DateTime.Now.AddSeconds(5);
+				while (paints < 2 && DateTime.Now < end)
+					Application.DoEvents();
+			}
+			Assert.True(paints >= 2);
+		}
+
+		[Fact]
+		public void J3_ScaleToFit()
+		{
+			clock clk = new clock();
+			clk.ScaleToFit(new Size(280, 340));
+			Assert.Equal(100, clk.ClockRadius);
+			Assert.Equal(124, clk.nNumberRadius);
+			Assert.Equal(60, clk.HourPointerLength);
+			Assert.Equal(80, clk.MinutePointerLength);
+			Assert.Equal(90, clk.SecondPointerLength);
+			Assert.Equal(new Point(140, 170), clk.ptCenterPoint);
+		}
+
+		[Fact]
 		public void J4_HourNumbers()
 		{
 			clock clk = NewClock();
 			Assert.False(Has(Draw(clk), Color.Magenta, 0));
 			clk.bNumbers = true;
 			Assert.True(Has(Draw(clk), Color.Magenta, 0));
+		}
+
+		[Fact]
+		public void J5_DigitalTime()
+		{
+			clock clk = NewClock();
+			int ring = clk.ptCenterPoint.Y + clk.nNumberRadius;
+			Assert.False(Has(Draw(clk), Color.Red, 0));
+			clk.bNumberClock = true;
+			Assert.True(Has(Draw(clk), Color.Red, ring));
 		}
 
 		[Fact]
@@ -96,6 +139,17 @@ namespace PAssistant
 			clock clk = new clock();
 			Assert.Equal(new Point(100, 50), clk.GetPoint(new Point(100, 100), 50, 90));
 			Assert.Equal(new Point(150, 100), clk.GetPoint(new Point(100, 100), 50, 0));
+		}
+
+		[Fact]
+		public void J9_Release()
+		{
+			clock clk = NewClock();
+			Form form = new Form();
+			form.Controls.Add(clk);
+			form.Show();
+			form.Dispose();
+			Assert.False(clk.timer.Enabled);
 		}
 	}
 }
