@@ -236,7 +236,7 @@ namespace PAssistant
 			int h = m_nHourPointerSize;
 
 			// draw the seconds pin and second pointer on the clock
-			pe.Graphics.DrawLine(new Pen(m_brSecondPointer, s), pt, secondPosition);
+			using(Pen pen = new Pen(m_brSecondPointer, s)) pe.Graphics.DrawLine(pen, pt, secondPosition);
 			// Each pointer gets a filled dot of its pen width at its tip, so the line end looks
 			// round.
 			pe.Graphics.FillEllipse(
@@ -246,7 +246,7 @@ namespace PAssistant
 				s, s);
 
 			// draw the minute hand
-			pe.Graphics.DrawLine(new Pen(m_brMinutePointer, m), pt, minutePosition);
+			using(Pen pen = new Pen(m_brMinutePointer, m)) pe.Graphics.DrawLine(pen, pt, minutePosition);
 			pe.Graphics.FillEllipse(
 				m_brMinutePointer,
 				minutePosition.X - m / 2, 
@@ -254,7 +254,7 @@ namespace PAssistant
 				m, m);
 
 			// draw the hour hand
-			pe.Graphics.DrawLine(new Pen(m_brHourPointer, h), pt, hourPosition);
+			using(Pen pen = new Pen(m_brHourPointer, h)) pe.Graphics.DrawLine(pen, pt, hourPosition);
 			pe.Graphics.FillEllipse(
 				m_brHourPointer,
 				hourPosition.X - h / 2,
