@@ -157,33 +157,29 @@ namespace PAssistant
 				// Integer division: i / 5 is the same for i = 5..9, so numberPosition only matters
 				// when i % 5 == 0, where i = 5 gives 360 - 30 + 90 = 420, i.e. 60 degrees, the one
 				// o'clock spot. The +90 puts 12 at the top and the minus runs the face clockwise.
-				float angle = 360 -360 * (i / 5) / 12 + 90;
-				int radius = m_nNumberRadius;
-				Point numberPosition = GetPoint(pt, radius, angle);
+				float numberAngle = 360 -360 * (i / 5) / 12 + 90;
+				Point numberPosition = GetPoint(pt, m_nNumberRadius, numberAngle);
 
 				// 360 * i is computed before dividing by 60, so each minute dot lands on an exact
 				// 6-degree step; i = 15 gives 360 - 90 + 90 = 360, three o'clock.
-				float angle2 = 360 -360 * i / 60 + 90;
+				float dotAngle = 360 -360 * i / 60 + 90;
 				// A zero radius would stack every dot on the center, so 50 is used instead; a
 				// negative radius is passed through unchanged.
-				int radius2	= m_nClockRadius == 0 ? 50 : m_nClockRadius;
+				int dotRadius = m_nClockRadius == 0 ? 50 : m_nClockRadius;
 				// The dots are shifted 4 right and 2 down from the true circle while the hands are
 				// not, so changing these moves the face relative to the hands.
 				int xOffset = 4;
 				int yOffset = 2;
-				Point position1 = GetPoint(pt, radius2, angle2);
-				position1.X += xOffset;
-				position1.Y += yOffset;
-
-				int nSmallDotSize = m_nSmallDotSize;
-				int nBigDotSize = m_nBigDotSize;
+				Point dotPosition = GetPoint(pt, dotRadius, dotAngle);
+				dotPosition.X += xOffset;
+				dotPosition.Y += yOffset;
 
 				// draw our perimeter markers (small dots for seconds)
 				pe.Graphics.FillEllipse(m_brPerimeterPoints,
-                    position1.X - nSmallDotSize / 2,
-				    position1.Y - nSmallDotSize / 2, 
-                    nSmallDotSize, 
-                    nSmallDotSize);
+                    dotPosition.X - m_nSmallDotSize / 2,
+				    dotPosition.Y - m_nSmallDotSize / 2, 
+                    m_nSmallDotSize, 
+                    m_nSmallDotSize);
 
 				// the big numbers happen every 5th second (12 hour clock)
 				if (i % 5 == 0)
@@ -202,10 +198,10 @@ namespace PAssistant
 					// and also draw our 12 hour markers
 					pe.Graphics.FillEllipse(
 						m_brPerimeterPoints,
-						position1.X - nBigDotSize / 2,
-						position1.Y - nBigDotSize / 2, 
-						nBigDotSize, 
-						nBigDotSize);
+						dotPosition.X - m_nBigDotSize / 2,
+						dotPosition.Y - m_nBigDotSize / 2, 
+						m_nBigDotSize, 
+						m_nBigDotSize);
 				}
 			}
 			// get the time
