@@ -258,13 +258,12 @@ namespace PAssistant
 				h, h);
 
 			// hour pin on the top of all the hand
-			int th = m_nHourPointerSize;
 			// Drawn after all three hands so the center pin covers where they meet; it always uses
 			// the hour pointer size.
 			pe.Graphics.FillEllipse(Brushes.Black,
-				pt.X - th / 2, 
-				pt.Y - th / 2,
-				th, th);
+				pt.X - h / 2, 
+				pt.Y - h / 2,
+				h, h);
 
 			//default false.  Set to true for added flair
 			if(m_bNumberClock)
