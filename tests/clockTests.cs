@@ -5,7 +5,7 @@ using Xunit;
 
 namespace PAssistant
 {
-	///one test a job of the clock, drawn as a host uses it
+	///tests of the clock, drawn as a host uses it
 	public class clockTests
 	{
 		/// A clock fitted to 280x340 with the brushes a host sets.
@@ -41,7 +41,7 @@ namespace PAssistant
 		}
 
 		[Fact]
-		public void J1_FaceAndHands()
+		public void FaceAndHands()
 		{
 			clock clk = NewClock();
 			Bitmap bmp = Draw(clk);
@@ -54,7 +54,7 @@ namespace PAssistant
 		}
 
 		[Fact]
-		public void J2_LiveClock()
+		public void LiveClock()
 		{
 			clock clk = NewClock();
 			clk.TimerInterval = 100;
@@ -74,7 +74,7 @@ namespace PAssistant
 		}
 
 		[Fact]
-		public void J3_ScaleToFit()
+		public void ScaleToFit()
 		{
 			clock clk = new clock();
 			clk.ScaleToFit(new Size(280, 340));
@@ -87,7 +87,7 @@ namespace PAssistant
 		}
 
 		[Fact]
-		public void J4_HourNumbers()
+		public void HourNumbers()
 		{
 			clock clk = NewClock();
 			Assert.False(Has(Draw(clk), Color.Magenta, 0));
@@ -96,7 +96,7 @@ namespace PAssistant
 		}
 
 		[Fact]
-		public void J5_DigitalTime()
+		public void DigitalTime()
 		{
 			clock clk = NewClock();
 			int ring = clk.ptCenterPoint.Y + clk.nNumberRadius;
@@ -106,7 +106,7 @@ namespace PAssistant
 		}
 
 		[Fact]
-		public void J6_BackgroundImage()
+		public void BackgroundImage()
 		{
 			clock clk = NewClock();
 			Bitmap back = new Bitmap(140, 170);
@@ -121,7 +121,7 @@ namespace PAssistant
 		}
 
 		[Fact]
-		public void J7_Restyle()
+		public void Restyle()
 		{
 			clock clk = NewClock();
 			Draw(clk);
@@ -134,7 +134,7 @@ namespace PAssistant
 		}
 
 		[Fact]
-		public void J8_PointOnTheFace()
+		public void PointOnTheFace()
 		{
 			clock clk = new clock();
 			Assert.Equal(new Point(100, 50), clk.GetPoint(new Point(100, 100), 50, 90));
@@ -142,7 +142,7 @@ namespace PAssistant
 		}
 
 		[Fact]
-		public void J9_Release()
+		public void Release()
 		{
 			clock clk = NewClock();
 			Form form = new Form();
